@@ -1,13 +1,13 @@
 using System;
 using System.Windows.Forms;
-using ObdeNexLib;
+using CFFeatureLib;
 using System.Text.RegularExpressions;
 using PriroRen.Chemistry;
 
 namespace EvviLio
 {
-    [ObdeNex("化学方程式配平", Author = "Alex Sample", FeatureVersion = "1.0")]
-    public partial class ChemistryBalancingForm : ObdeNexForm
+    [CFFeature("化学方程式配平", Author = "Alex Sample", FeatureVersion = "1.0")]
+    public partial class ChemistryBalancingForm : CFFeatureForm
     {
         public ChemistryBalancingForm()
         {

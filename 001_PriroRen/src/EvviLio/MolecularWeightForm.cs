@@ -1,13 +1,13 @@
 using System;
 using System.Windows.Forms;
-using ObdeNexLib;
+using CFFeatureLib;
 using PriroRen.Chemistry;
 using System.Text.RegularExpressions;
 
 namespace EvviLio
 {
-    [ObdeNex("分子量计算", Author = "Alex Sample", FeatureVersion = "1.0")]
-    public partial class MolecularWeightForm : ObdeNexForm
+    [CFFeature("分子量计算", Author = "Alex Sample", FeatureVersion = "1.0")]
+    public partial class MolecularWeightForm : CFFeatureForm
     {
         public MolecularWeightForm()
         {

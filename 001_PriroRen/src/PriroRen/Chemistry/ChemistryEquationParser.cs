@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
-using ObdeNexLib;
+using CFFeatureLib;
 
 namespace PriroRen.Chemistry
 {
@@ -20,7 +20,7 @@ namespace PriroRen.Chemistry
             int index = equation.IndexOf("=");
             if (index < 0)
             {
-                throw new ObdeNexException("formatError");
+                throw new CFFeatureException("formatError");
             }
             string leftPart = equation.Substring(0, index);
             string rightPart = equation.Substring(index + 1);
@@ -55,7 +55,7 @@ namespace PriroRen.Chemistry
             // anything left over is a format error. An empty side still passes and yields one item
             // whose body is null.
             m_pos--;
-            if (m_formula[m_pos++] != '`') { throw new ObdeNexException("formatError"); }
+            if (m_formula[m_pos++] != '`') { throw new CFFeatureException("formatError"); }
             return list;
         }
 
@@ -64,7 +64,7 @@ namespace PriroRen.Chemistry
             m_formula = formula + "`";
             m_pos = 0;
             ChemistryEquationItem item = Formula();
-            if (m_formula[m_pos++] != '`') { throw new ObdeNexException("formatError"); }
+            if (m_formula[m_pos++] != '`') { throw new CFFeatureException("formatError"); }
             return item;
         }
 
@@ -96,7 +96,7 @@ namespace PriroRen.Chemistry
             if (sb.Length > 0)
             {
                 count = long.Parse(sb.ToString());
-                if (count == 0) { throw new ObdeNexException("coefficientCannotBeZero"); }
+                if (count == 0) { throw new CFFeatureException("coefficientCannotBeZero"); }
             }
             ChemistryEquationItem left = FormulaBody();
             ChemistryEquationItem right = FormulaTail();
@@ -134,7 +134,7 @@ namespace PriroRen.Chemistry
                 if (sb.Length > 0)
                 {
                     count = long.Parse(sb.ToString());
-                    if (count == 0) { throw new ObdeNexException("coefficientCannotBeZero"); }
+                    if (count == 0) { throw new CFFeatureException("coefficientCannotBeZero"); }
                 }
                 item = new ChemistryEquationItem(null, ChemistryEquationItem.ChemistryEquationItemType.Crystal, FormulaBody());
                 item.Coefficient = count;
@@ -146,7 +146,7 @@ namespace PriroRen.Chemistry
                 item = Ion();
                 if (m_formula[m_pos++] != ']')
                 {
-                    throw new ObdeNexException("formatError");
+                    throw new CFFeatureException("formatError");
                 }
             }
             return item;
@@ -184,7 +184,7 @@ namespace PriroRen.Chemistry
             }
             else
             {
-                throw new ObdeNexException("formatError");
+                throw new CFFeatureException("formatError");
             }
             return item;
         }
@@ -233,7 +233,7 @@ namespace PriroRen.Chemistry
                     }
                     m_pos--;
                     long count = long.Parse(sb.ToString());
-                    if (count == 0) { throw new ObdeNexException("coefficientCannotBeZero"); }
+                    if (count == 0) { throw new CFFeatureException("coefficientCannotBeZero"); }
                     item.Coefficient = count;
                 }
                 else
@@ -274,7 +274,7 @@ namespace PriroRen.Chemistry
             {
                 item = FormulaBody();
                 ch = m_formula[m_pos++];
-                if (ch != ')') { throw new ObdeNexException("formatError"); }
+                if (ch != ')') { throw new CFFeatureException("formatError"); }
             }
             else
             {

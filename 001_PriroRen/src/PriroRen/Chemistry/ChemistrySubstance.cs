@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using ObdeNexLib;
+using CFFeatureLib;
 
 namespace PriroRen.Chemistry
 {
