@@ -41,6 +41,20 @@ public class MathTests
     }
 
     [Fact]
+    public void PurelyRecurringDecimalKeepsItsWholePart()
+    {
+        var form = new RecurringDecimalToFractionForm();
+        Type(form, "tbNumerator", "4");
+        Type(form, "tbDenominator", "3");
+        Click(form, "btnFromFraction_Click");
+        Assert.Equal("1", Text(form, "tbNonrecurringPart"));
+        Assert.Equal("3", Text(form, "tbRecurringPart"));
+        Click(form, "btnToFraction_Click");
+        Assert.Equal(new[] { "1", "1", "3" },
+            new[] { Text(form, "tbIntegralPart"), Text(form, "tbNumerator"), Text(form, "tbDenominator") });
+    }
+
+    [Fact]
     public void DecimalWithoutPeriodToFraction()
     {
         var form = new RecurringDecimalToFractionForm();

@@ -259,7 +259,7 @@ namespace CFFeatureMath
                         n *= l / denominator;
                         if (j == 0)
                         {
-                            nonRecurringPartResult = "0";
+                            nonRecurringPartResult = integralPart.ToString();
                             // With j=0 the fraction is purely recurring. Example: 1/7 gives
                             // l=999999 and n=142857.
                             recurringPartResult = n.ToString(new string('0', i + j + 1));
