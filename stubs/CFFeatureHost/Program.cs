@@ -14,8 +14,14 @@ namespace CFFeatureHost
         static void Main()
         {
             // As on Windows, an exception a feature leaves unhandled shows the dialog instead of
-            // ending the program.
-            Application.ThreadException += (sender, e) => new ThreadExceptionDialog(e.Exception).ShowDialog();
+            // ending the program; its Abort button ends it.
+            Application.ThreadException += (sender, e) =>
+            {
+                if (new ThreadExceptionDialog(e.Exception).ShowDialog() == DialogResult.Abort)
+                {
+                    Application.Exit();
+                }
+            };
             Application.Run(new FeatureListForm());
         }
     }
