@@ -2,6 +2,10 @@ using System;
 using System.Reflection;
 using System.Windows.Forms;
 
+// Mono's Windows Forms talks to the X server through one connection and must be used from one
+// thread at a time, so the test classes, which all make forms, run one after another.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 /// <summary>
 /// Drives a feature form as a user does: its controls and handlers are private, so they are
 /// reached by name.
