@@ -19,12 +19,12 @@ namespace CryptoRC5
 	  public static int m_nChipherLen=16;
 	  public static int m_nInputLen=8;//分组长度---字节为单位
 	  public static int m_nWord=32;
-	  public static int m_nWordLen=(m_nChipherLen-1+m_nWord/4)/4;
-	  //将字节数组转换成字结构的数组，长度为[b-1+w/4]/4--------
+	  public static int m_nWordLen=(m_nChipherLen-1+m_nWord/8)/(m_nWord/8);
+	  //将字节数组转换成字结构的数组，长度为[b-1+w/8]/(w/8)--------
 	  public const uint P32=0xb7e15163;
 	  public const uint Q32=0x9e3779b9;
 
-	  private string m_sEncryptionKey="";
+	  private string m_sEncryptionKey=null;
 	  protected uint[] m_nKeyExpandBox=new uint[2*(m_nRoundsLen+1)];
 	  private string m_sInClearText="";
 	  private string m_sCryptedText="";
@@ -184,7 +184,7 @@ namespace CryptoRC5
           Ascii.GetChars(bytEncodeProc,0,bytEncodeProc.Length,chars,0);
 
           //将K装入数组Word中，长度为c的计算公式
-          //c=【b-1+w/4】/4
+          //c=【b-1+w/8】/(w/8)
           uint[] nWordBox=new uint[m_nWordLen];
           for(i=0;i<m_nChipherLen && i<chars.Length;i++)
           {
@@ -195,7 +195,7 @@ namespace CryptoRC5
           m_nKeyExpandBox[0]=P32;
           //第一扩展密钥
           for(i=1;i<2*(m_nRoundsLen+1);i++)
-            m_nKeyExpandBox[i]=((byte)(m_nKeyExpandBox[i-1]+Q32));         
+            m_nKeyExpandBox[i]=m_nKeyExpandBox[i-1]+Q32;         
           
           //调整次数
           int n=2*(m_nRoundsLen+1)<m_nChipherLen?3*m_nChipherLen:6*(m_nRoundsLen+1);
@@ -205,7 +205,7 @@ namespace CryptoRC5
           for(;n>0;--n)
           {
             A=RotL(m_nKeyExpandBox[nIndex]+A+C,3,m_nWord);
-            m_nKeyExpandBox[nIndex]=(byte)A;
+            m_nKeyExpandBox[nIndex]=A;
             C=RotL(nWordBox[i]+A+C,A+C,m_nWord);
             nWordBox[i]=C;
             nIndex=(nIndex+1)%(2*(m_nRoundsLen+1));

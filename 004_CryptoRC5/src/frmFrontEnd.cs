@@ -104,7 +104,11 @@ namespace CryptoRC5
 			RC5Engine theEncypt=new RC5Engine();
       theEncypt.EncryptionKey =txtEncryption.Text;
       theEncypt.InClearText =txtInput.Text; 
-      theEncypt.Encrypt(); 
+      if(!theEncypt.Encrypt())
+      {
+        MessageBox.Show("请输入8位ASCII字符!","Error");
+        return;
+      }
       m_sCrypSave=theEncypt.CryptedText;
 		  txtOutput.Text=m_sCrypSave;
 
@@ -121,7 +125,11 @@ namespace CryptoRC5
 		   	RC5Engine theDecypt=new RC5Engine();
 		    theDecypt.EncryptionKey =txtEncryption.Text;
         theDecypt.CryptedText =m_sCrypSave;
-        theDecypt.Decrypt();
+        if(!theDecypt.Decrypt())
+        {
+          MessageBox.Show("密文应为8个字符!","Error");
+          return;
+        }
         txtInput.Text=theDecypt.InClearText;
 
 		}
