@@ -8,6 +8,8 @@ public class ChemistryTests
     [InlineData("H2+O2", "formatError")]
     [InlineData("H2+O2=H2O)", "formatError")]
     [InlineData("Fe[2x]=Fe", "formatError")]
+    [InlineData("H2+=H2O", "formatError")]
+    [InlineData("CuSO4.=CuSO4", "formatError")]
     [InlineData("0H2+O2=H2O", "coefficientCannotBeZero")]
     [InlineData("H0+O2=H2O", "coefficientCannotBeZero")]
     public void ParserRejectsMalformedEquations(string equation, string message)

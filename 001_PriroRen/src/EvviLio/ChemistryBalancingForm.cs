@@ -84,7 +84,7 @@ namespace EvviLio
                     }
                     rtbResult.SelectionStart = m.Index;
                     rtbResult.SelectionLength = m.Length;
-                    rtbResult.SelectionHangingIndent = 10;
+                    rtbResult.SelectionFont = new System.Drawing.Font(rtbResult.Font, System.Drawing.FontStyle.Bold);
                     rtbResult.SelectedText = m.Groups["coefficient"].Value;
                 }
                 #endregion

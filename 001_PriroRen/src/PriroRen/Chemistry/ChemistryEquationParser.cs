@@ -52,8 +52,7 @@ namespace PriroRen.Chemistry
                 ch = m_formula[m_pos++];
             } while (ch == '+');
             // Step back so the stopping character is checked. Only the sentinel is allowed, and
-            // anything left over is a format error. An empty side still passes and yields one item
-            // whose body is null.
+            // anything left over is a format error.
             m_pos--;
             if (m_formula[m_pos++] != '`') { throw new CFFeatureException("formatError"); }
             return list;
@@ -99,6 +98,8 @@ namespace PriroRen.Chemistry
                 if (count == 0) { throw new CFFeatureException("coefficientCannotBeZero"); }
             }
             ChemistryEquationItem left = FormulaBody();
+            // An empty side or an empty term between "+" signs has no body.
+            if (left == null) { throw new CFFeatureException("formatError"); }
             ChemistryEquationItem right = FormulaTail();
             item = new ChemistryEquationItem(left, ChemistryEquationItem.ChemistryEquationItemType.Formula, right);
             item.Coefficient = count;
@@ -138,6 +139,7 @@ namespace PriroRen.Chemistry
                 }
                 item = new ChemistryEquationItem(null, ChemistryEquationItem.ChemistryEquationItemType.Crystal, FormulaBody());
                 item.Coefficient = count;
+                if (item.Right == null) { throw new CFFeatureException("formatError"); }
             }
             else if (ch == '[')
             {
@@ -174,6 +176,7 @@ namespace PriroRen.Chemistry
             if (sb.Length > 0)
             {
                 count = long.Parse(sb.ToString());
+                if (count == 0) { throw new CFFeatureException("coefficientCannotBeZero"); }
             }
             ch = m_formula[m_pos++];
             if (ch == '+' || ch == '-')
@@ -275,6 +278,11 @@ namespace PriroRen.Chemistry
                 item = FormulaBody();
                 ch = m_formula[m_pos++];
                 if (ch != ')') { throw new CFFeatureException("formatError"); }
+                // A lone element keeps its own count, so "(H2)3" is wrapped as a group of six H.
+                if (item != null && item.EquationItemType == ChemistryEquationItem.ChemistryEquationItemType.Element)
+                {
+                    item = new ChemistryEquationItem(item, ChemistryEquationItem.ChemistryEquationItemType.FormulaBody, null);
+                }
             }
             else
             {
