@@ -1,4 +1,5 @@
 using System;
+using System.Reflection;
 using CFFeatureMath;
 using Xunit;
 using static FormDriver;
@@ -52,6 +53,16 @@ public class MathTests
         Click(form, "btnToFraction_Click");
         Assert.Equal(new[] { "1", "1", "3" },
             new[] { Text(form, "tbIntegralPart"), Text(form, "tbNumerator"), Text(form, "tbDenominator") });
+    }
+
+    [Fact]
+    public void DecimalPastTheTableIsOutOfRange()
+    {
+        // The form reports an OverflowException as out of range; the converter is internal.
+        MethodInfo toFraction = typeof(RecurringDecimalToFractionForm).Assembly.GetType("CFFeatureMath.RecurringDecimalUtil")
+            .GetMethod("RecurringDecimalToFraction", BindingFlags.NonPublic | BindingFlags.Static);
+        var args = new object[] { "0.12345678901234567", "", null, null, null };
+        Assert.Throws<OverflowException>(() => toFraction.Invoke(null, args));
     }
 
     [Fact]

@@ -71,8 +71,9 @@ namespace CFFeatureMath
             long d = 0;
             long i = 0;
             // The integral box must also hold a valid long, because its value is added to the
-            // whole part of the fraction.
-            if (!long.TryParse(tbNumerator.Text, out n) || !long.TryParse(tbDenominator.Text, out d) || !long.TryParse(tbIntegralPart.Text, out i))
+            // whole part of the fraction. The decimal has no sign, so none may be negative, and
+            // the denominator may not be 0.
+            if (!long.TryParse(tbNumerator.Text, out n) || !long.TryParse(tbDenominator.Text, out d) || !long.TryParse(tbIntegralPart.Text, out i) || i < 0 || n < 0 || d <= 0)
             {
                 MessageBox.Show("数字格式错误");
                 return;
@@ -330,6 +331,8 @@ namespace CFFeatureMath
             {
                 tailLength = m.Groups["tail"].Value.Length;
                 numerator = long.Parse(m.Groups["tail"].Value);
+                // Past 16 digits 10^tailLength is beyond the table, so it counts as out of range.
+                if (tailLength >= zeros.Length) { throw new OverflowException(); }
                 // The tail digits are taken as a fraction over 10^tailLength and reduced. Example:
                 // tail "25" gives 25/100, then 1/4.
                 denominator = zeros[tailLength];
