@@ -214,8 +214,7 @@ namespace CFFeatureMath
                 // the point.
                 for (int i = fracPart.Count - 1; i >= 0; --i)
                 {
-                    int t = fracPart[i] * destBase + carry;
-                    int digit = t;
+                    int digit = fracPart[i] * destBase + carry;
                     carry = digit / srcBase;
                     digit %= srcBase;
                     newFrac.Insert(0, digit);

@@ -288,8 +288,7 @@ namespace CFFeatureMath
                                 // Otherwise n is bumped, so a 0.x(9) form is never output.
                                 if (n % 10 == (n / zeros[i + 1]) % 10)
                                 {
-                                    long toBreak = long.Parse(str.Substring(j, i + 1));
-                                    if (toBreak != 9)
+                                    if (long.Parse(str.Substring(j, i + 1)) != 9)
                                     {
                                         break;
                                     }

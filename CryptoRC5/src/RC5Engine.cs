@@ -80,7 +80,6 @@ namespace CryptoRC5
         char[] chars = new char[UniCode.GetCharCount(bytOutput,0,bytOutput.Length)];
         UniCode.GetChars(bytOutput,0,bytOutput.Length,chars,0);
         m_sCryptedText=new string(chars,0,chars.Length);
-        byte[] bytReturn=UniCode.GetBytes(m_sCryptedText);
       }
       catch
       {
@@ -148,13 +147,11 @@ namespace CryptoRC5
 
     public uint RotL(uint x,uint y,int w)
     {
-      uint nTemp=(x<<(((int)y)&0xFF))|(x>>(w-(int)(y&0xFF)));
-      return nTemp;
+      return (x<<(((int)y)&0xFF))|(x>>(w-(int)(y&0xFF)));
     }
     public uint RotR(uint x,uint y,int w)
     {
-      uint nTemp=(x>>(((int)y)&0xFF))|(x<<(w-(int)(y&0xFF)));
-      return nTemp;
+      return (x>>(((int)y)&0xFF))|(x<<(w-(int)(y&0xFF)));
     }
 
     //密钥K为16个字符(16字节)
@@ -174,7 +171,6 @@ namespace CryptoRC5
           uint A=0;
           uint B;
           uint C=0;
-          int j;
           System.Text.Encoding Ascii = System.Text.Encoding.ASCII;
           //系统默认为UniCode
           System.Text.Encoding UniCode=System.Text.Encoding.Unicode;

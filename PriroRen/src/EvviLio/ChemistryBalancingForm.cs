@@ -33,7 +33,6 @@ namespace EvviLio
                 Match m;
 
                 #region 格式化次标
-                m = null;
                 r = new Regex(@"<sub>(?<coefficient>[0-9]+)</sub>");
                 while (true)
                 {
@@ -53,7 +52,6 @@ namespace EvviLio
                 #endregion
                 #region 格式化上标
 
-                m = null;
                 // Matches a charge such as "2+" or "-". The sign is required and the digits are
                 // optional.
                 r = new Regex(@"<sup>(?<coefficient>[0-9]*(\+|\-))</sup>");
@@ -73,7 +71,6 @@ namespace EvviLio
                 #endregion
                 #region 格式化粗体
 
-                m = null;
                 r = new Regex(@"<b>(?<coefficient>[0-9]+)</b>");
                 while (true)
                 {

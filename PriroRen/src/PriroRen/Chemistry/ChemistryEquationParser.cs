@@ -28,8 +28,7 @@ namespace PriroRen.Chemistry
             List<ChemistryEquationItem> items = parser.ParseList(leftPart);
             int leftItemCount = items.Count;
             items.AddRange(parser.ParseList(rightPart));
-            ChemistryEquation chemistryEuation = new ChemistryEquation(items, leftItemCount);
-            return chemistryEuation;
+            return new ChemistryEquation(items, leftItemCount);
         }
 
         private int m_pos;
