@@ -68,10 +68,10 @@ public class JobTests
     {
         var form = new CFFeatureSample.TestForm();
         form.Show();
-        Type(form, "tbString", "1005.3");
-        Click(form, "btnGetLength_Click");
+        Type(form, "tbAmount", "1005.3");
+        Click(form, "btnConvert_Click");
         Assert.Equal("壹仟零伍元叁角整", Text(form, "tbResult"));
-        Click(form, "button1_Click");
+        Click(form, "btnClose_Click");
         Assert.True(form.IsDisposed);
     }
 

@@ -31,9 +31,9 @@ namespace CFFeatureSample
         private void InitializeComponent()
         {
             this.label1 = new System.Windows.Forms.Label();
-            this.btnGetLength = new System.Windows.Forms.Button();
-            this.tbString = new System.Windows.Forms.TextBox();
-            this.button1 = new System.Windows.Forms.Button();
+            this.btnConvert = new System.Windows.Forms.Button();
+            this.tbAmount = new System.Windows.Forms.TextBox();
+            this.btnClose = new System.Windows.Forms.Button();
             this.tbResult = new System.Windows.Forms.TextBox();
             this.linkTutor = new System.Windows.Forms.LinkLabel();
             this.linkAuthor = new System.Windows.Forms.LinkLabel();
@@ -50,32 +50,32 @@ namespace CFFeatureSample
             this.label1.TabIndex = 0;
             this.label1.Text = "请输入一个金额数字";
             // 
-            // btnGetLength
+            // btnConvert
             // 
-            this.btnGetLength.Location = new System.Drawing.Point(278, 22);
-            this.btnGetLength.Name = "btnGetLength";
-            this.btnGetLength.Size = new System.Drawing.Size(75, 23);
-            this.btnGetLength.TabIndex = 1;
-            this.btnGetLength.Text = "转换";
-            this.btnGetLength.UseVisualStyleBackColor = true;
-            this.btnGetLength.Click += new System.EventHandler(this.btnGetLength_Click);
+            this.btnConvert.Location = new System.Drawing.Point(278, 22);
+            this.btnConvert.Name = "btnConvert";
+            this.btnConvert.Size = new System.Drawing.Size(75, 23);
+            this.btnConvert.TabIndex = 1;
+            this.btnConvert.Text = "转换";
+            this.btnConvert.UseVisualStyleBackColor = true;
+            this.btnConvert.Click += new System.EventHandler(this.btnConvert_Click);
             // 
-            // tbString
+            // tbAmount
             // 
-            this.tbString.Location = new System.Drawing.Point(43, 24);
-            this.tbString.Name = "tbString";
-            this.tbString.Size = new System.Drawing.Size(229, 21);
-            this.tbString.TabIndex = 0;
+            this.tbAmount.Location = new System.Drawing.Point(43, 24);
+            this.tbAmount.Name = "tbAmount";
+            this.tbAmount.Size = new System.Drawing.Size(229, 21);
+            this.tbAmount.TabIndex = 0;
             // 
-            // button1
+            // btnClose
             // 
-            this.button1.Location = new System.Drawing.Point(279, 61);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(75, 21);
-            this.button1.TabIndex = 2;
-            this.button1.Text = "关闭";
-            this.button1.UseVisualStyleBackColor = true;
-            this.button1.Click += new System.EventHandler(this.button1_Click);
+            this.btnClose.Location = new System.Drawing.Point(279, 61);
+            this.btnClose.Name = "btnClose";
+            this.btnClose.Size = new System.Drawing.Size(75, 21);
+            this.btnClose.TabIndex = 2;
+            this.btnClose.Text = "关闭";
+            this.btnClose.UseVisualStyleBackColor = true;
+            this.btnClose.Click += new System.EventHandler(this.btnClose_Click);
             // 
             // tbResult
             // 
@@ -139,9 +139,9 @@ namespace CFFeatureSample
             this.Controls.Add(this.linkMajor);
             this.Controls.Add(this.linkCollege);
             this.Controls.Add(this.tbResult);
-            this.Controls.Add(this.button1);
-            this.Controls.Add(this.tbString);
-            this.Controls.Add(this.btnGetLength);
+            this.Controls.Add(this.btnClose);
+            this.Controls.Add(this.tbAmount);
+            this.Controls.Add(this.btnConvert);
             this.Controls.Add(this.label1);
             this.Name = "TestForm";
             this.Text = "金额数量的口语化表达";
@@ -153,9 +153,9 @@ namespace CFFeatureSample
         #endregion
 
         private System.Windows.Forms.Label label1;
-        private System.Windows.Forms.Button btnGetLength;
-        private System.Windows.Forms.TextBox tbString;
-        private System.Windows.Forms.Button button1;
+        private System.Windows.Forms.Button btnConvert;
+        private System.Windows.Forms.TextBox tbAmount;
+        private System.Windows.Forms.Button btnClose;
         private System.Windows.Forms.TextBox tbResult;
         private System.Windows.Forms.LinkLabel linkTutor;
         private System.Windows.Forms.LinkLabel linkAuthor;

@@ -23,12 +23,12 @@ namespace CFFeatureSample
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void btnGetLength_Click(object sender, EventArgs e)
+        private void btnConvert_Click(object sender, EventArgs e)
         {
             // Parses with the current culture. The layout in GetUpper holds 0 up to 999999999.99
             // once rounded to 分, so non-numeric or empty text and amounts outside that are refused.
             double x;
-            if (!double.TryParse(tbString.Text, out x) || x < 0 || x >= 999999999.995)
+            if (!double.TryParse(tbAmount.Text, out x) || x < 0 || x >= 999999999.995)
             {
                 MessageBox.Show("请输入 0 至 999999999.99 之间的金额。");
                 return;
@@ -38,7 +38,7 @@ namespace CFFeatureSample
         }
 
         
-        private void button1_Click(object sender, EventArgs e)
+        private void btnClose_Click(object sender, EventArgs e)
         {
           this.Close();
         }
