@@ -47,8 +47,8 @@ namespace CryptoRC5
         byte[] bytToInput=UniCode.GetBytes(m_sInClearText);
         byte[] bytOutput=new byte[bytToInput.Length];
         
-        uint[] nConvInput=new uint[m_nKeyExpandBox.Length];
-        m_nKeyExpandBox.CopyTo(nConvInput,0);
+        uint[] nKeyBox=new uint[m_nKeyExpandBox.Length];
+        m_nKeyExpandBox.CopyTo(nKeyBox,0);
 
         A=0;
         B=0;
@@ -58,15 +58,15 @@ namespace CryptoRC5
           A += (uint)(bytToInput[2*j+0] & 0xFF) << ( 8 * j);
           B += (uint)(bytToInput[2*j+8] & 0xFF) << ( 8 * j);
         }
-        A += nConvInput[0] ; 
-        B += nConvInput[1] ;
+        A += nKeyBox[0] ; 
+        B += nKeyBox[1] ;
         
         for (i=1; i<=m_nRoundsLen; ++i)
         {
           A = A^B;
-          A = RotL(A,B,m_nWord) + nConvInput[2*i]; 
+          A = RotL(A,B,m_nWord) + nKeyBox[2*i]; 
           B = B^A;
-          B = RotL(B,A,m_nWord) + nConvInput[2*i+1]; 
+          B = RotL(B,A,m_nWord) + nKeyBox[2*i+1]; 
         }
       
         for (j=0; j<4; ++j) 
@@ -103,8 +103,8 @@ namespace CryptoRC5
         m_sCryptedText="";
         byte[] bytOut=new byte[bytIn.Length];
 
-        uint[] nConvInput=new uint[m_nKeyExpandBox.Length];
-        m_nKeyExpandBox.CopyTo(nConvInput,0);
+        uint[] nKeyBox=new uint[m_nKeyExpandBox.Length];
+        m_nKeyExpandBox.CopyTo(nKeyBox,0);
         
         
         A=0;
@@ -116,15 +116,15 @@ namespace CryptoRC5
         }
         for (i=m_nRoundsLen; i>0; --i)         // do the decryption rounds
         {
-          B = B - nConvInput[2*i+1];
+          B = B - nKeyBox[2*i+1];
           B = RotR(B,A,m_nWord);
           B = B^A;
-          A = A - nConvInput[2*i];
+          A = A - nKeyBox[2*i];
           A = RotR(A,B,m_nWord);
           A = A^B;
         }
-        A -= nConvInput[0];
-        B -= nConvInput[1];
+        A -= nKeyBox[0];
+        B -= nKeyBox[1];
         for (j=0; j<4; ++j)    // write answer from A,B
       {
         bytOut[2*j+0] = (byte)((A >> 8 * j) & 0xFF);

@@ -135,7 +135,7 @@ new ChemistryElement("Rn", 222) };
             // The result covers the whole item including its leading coefficient. "H2O" gives 2 ×
             // 1.0079 + 15.9994 = 18.0152, and "2H2O" gives twice that.
             ChemistrySubstance sub = ChemistrySubstance.FromChemistryEquationItem(item);
-            double angular_quantity = 0;
+            double molecularWeight = 0;
             // A symbol missing from the table adds nothing and raises no error, so "Xx" yields 0.
             foreach (string name in sub.ElementComposition.Keys)
             {
@@ -147,16 +147,16 @@ new ChemistryElement("Rn", 222) };
                         {
                             // Math.Round rounds half to even by default. Here 1.0079 becomes 1 and
                             // 35.453 becomes 35, so H2O gives 18 and HCl gives 36.
-                            angular_quantity += Math.Round(s_chemTable[i].m) * sub.ElementComposition[name];
+                            molecularWeight += Math.Round(s_chemTable[i].m) * sub.ElementComposition[name];
                         }
                         else
                         {
-                            angular_quantity += s_chemTable[i].m * sub.ElementComposition[name];
+                            molecularWeight += s_chemTable[i].m * sub.ElementComposition[name];
                         }
                     }
                 }
             }
-            return angular_quantity;
+            return molecularWeight;
         }
 
 

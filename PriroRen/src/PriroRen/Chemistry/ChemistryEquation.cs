@@ -111,22 +111,22 @@ namespace PriroRen.Chemistry
         /// </summary>
         public void SolveEquation()
         {
-            List<string> tmp = new List<string>();
+            List<string> quantities = new List<string>();
 
             //solve all equation to 0.
             foreach (ChemistrySubstance substance in m_substances)
             {
                 foreach (string element in substance.ElementComposition.Keys)
                 {
-                    if (!tmp.Contains(element))
-                        tmp.Add(element);
+                    if (!quantities.Contains(element))
+                        quantities.Add(element);
                 }
             }
             if (m_hasIon)
             {
                 // Placeholder key for the charge row; it is tested by string comparison below, so
                 // an element key equal to "ion" would be taken as charge.
-                tmp.Add("ion");
+                quantities.Add("ion");
             }
 
             // One row fewer than there are substances: the matrix is square in the unknowns plus
@@ -137,12 +137,12 @@ namespace PriroRen.Chemistry
             // retries with the next offset, so a different subset of quantities forms the rows.
             for (int i = 0, j, k = 0; ; i = 0)
             {
-                for (j = 0; j < tmp.Count; j++)
+                for (j = 0; j < quantities.Count; j++)
                 {
                     int mCount = 0;
                     // Wraps around, so with offset k the rows use quantities k, k+1, ... modulo
                     // the count.
-                    string check = tmp[(j + k) % tmp.Count];
+                    string check = quantities[(j + k) % quantities.Count];
 
                     if (check == "ion")
                     {
@@ -225,9 +225,9 @@ namespace PriroRen.Chemistry
                         }
                     }
                     //check answer
-                    for (int x = 0; x < tmp.Count; x++)
+                    for (int x = 0; x < quantities.Count; x++)
                     {
-                        string check = tmp[x];
+                        string check = quantities[x];
                         long num1 = 0, num2 = 0;
                         int mCount = 0;
                         if (check == "ion")
@@ -295,7 +295,7 @@ namespace PriroRen.Chemistry
                 {
                     // A retry is only possible when there are more quantities than rows; each
                     // retry shifts the offset by one until k reaches the quantity count.
-                    if (tmp.Count > eqGroup.GetLength(0) && k < tmp.Count)
+                    if (quantities.Count > eqGroup.GetLength(0) && k < quantities.Count)
                     {
                         k ++;
                         continue;

@@ -47,7 +47,7 @@ namespace PriroRen.Chemistry
         private static void FillCompositionTable(ChemistryEquationItem item, SortedList<string, long> compositionTable, long coefficient)
         {
             // Coefficients multiply down the tree, so in "2Ca(OH)2" each H counts 2 × 2 = 4.
-            long better_coefficient = item.Coefficient * coefficient;
+            long totalCoefficient = item.Coefficient * coefficient;
             if (item.EquationItemType == ChemistryEquationItem.ChemistryEquationItemType.Element)
             {
                 if (!compositionTable.ContainsKey(item.Formula))
@@ -55,7 +55,7 @@ namespace PriroRen.Chemistry
                     compositionTable.Add(item.Formula, 0);
                 }
                 // Repeated symbols add up, so "CH3COOH" gives C 2, H 4, O 2.
-                compositionTable[item.Formula] += better_coefficient;
+                compositionTable[item.Formula] += totalCoefficient;
                 return;
             }
             else
@@ -64,11 +64,11 @@ namespace PriroRen.Chemistry
                 // composition.
                 if (item.Left != null)
                 {
-                    FillCompositionTable(item.Left, compositionTable, better_coefficient);
+                    FillCompositionTable(item.Left, compositionTable, totalCoefficient);
                 }
                 if (item.Right != null)
                 {
-                    FillCompositionTable(item.Right, compositionTable, better_coefficient);
+                    FillCompositionTable(item.Right, compositionTable, totalCoefficient);
                 }
             }
         }
